@@ -9,13 +9,13 @@ namespace PrintScreen2
 	{
 		private static void Main(string[] args)
 		{
-			string text = "desktop.png";
+			string fileName = "desktop.png";
 			// Only the first argument is used; extra arguments are ignored.
 			if (args.Length > 0)
 			{
-				text = args[0];
+				fileName = args[0];
 			}
-			Program.PrintScreen2(text);
+			PrintScreen2(fileName);
 		}
 
 		private static void PrintScreen2(string fileName)
